@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+using System.Reflection;
+using GenelIslemler;
+using LINQveReflectionArastirma;
+using Xunit;
+
+public class Testler
+{
+    static string Calistir(Assembly program, params string[] args)
+    {
+        var cikti = new StringWriter();
+        Console.SetOut(cikti);
+        program.EntryPoint.Invoke(null, new object[] { args });
+        return cikti.ToString();
+    }
+
+    [Fact]
+    public void ListeyiAlHerSeferindeYeniListeVerir()
+    {
+        var yrd = new Yardimci();
+        Assert.NotSame(yrd.ListeyiAl(), yrd.ListeyiAl());
+        Assert.Equal(new object[] { "Burak", "Bili", "Behçet", "Necdet", "Kerim", "Mayk", 19.9, 10, true, false, 'C' }, yrd.ListeyiAl().ToArray());
+    }
+
+    [Fact]
+    public void BesHarfliIsimleriYazar()
+    {
+        Assert.Equal("Burak\nKerim\n", Calistir(typeof(Daire).Assembly));
+    }
+}
