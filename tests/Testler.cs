@@ -28,4 +28,12 @@ public class Testler
     {
         Assert.Equal("Burak\nKerim\n", Calistir(typeof(Daire).Assembly));
     }
+
+    [Fact]
+    public void YalnizYuklenebilenAssemblyYazilir()
+    {
+        string dll = typeof(Yardimci).Assembly.Location;
+        string json = Path.Combine(AppContext.BaseDirectory, "Tests.deps.json");
+        Assert.Equal("Burak\nKerim\n" + dll + "\n", Calistir(typeof(Daire).Assembly, dll, json, "yok.dll"));
+    }
 }

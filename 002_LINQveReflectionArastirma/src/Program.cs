@@ -17,6 +17,10 @@ namespace LINQveReflectionArastirma
             {
                 Console.WriteLine(item);
             }
+            foreach (var yuklenen in args.Where(adres => Yuklenebildinmi(adres)))
+            {
+                Console.WriteLine(yuklenen);
+            }
 
         }
 
