@@ -36,4 +36,14 @@ public class Testler
         string json = Path.Combine(AppContext.BaseDirectory, "Tests.deps.json");
         Assert.Equal("Burak\nKerim\n" + dll + "\n", Calistir(typeof(Daire).Assembly, dll, json, "yok.dll"));
     }
+
+    [Fact]
+    public void DaireAlanCevreVeKonum()
+    {
+        Sekil sekil = new Daire { Yaricap = 2, X = 1, Y = -3 };
+        Assert.Equal(4 * Math.PI, sekil.Alan(), 10);
+        Assert.Equal(4 * Math.PI, sekil.Cevre(), 10);
+        Assert.Equal((1.0, -3.0), (sekil.X, sekil.Y));
+        Assert.Equal(Math.PI, new Daire { Yaricap = 1 }.Alan(), 10);
+    }
 }

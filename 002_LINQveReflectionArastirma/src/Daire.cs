@@ -3,22 +3,23 @@ using System;
 namespace LINQveReflectionArastirma
 {
     /// <summary>
-    /// Every member throws NotImplementedException, so any call on a Daire, including reading or
-    /// setting X and Y, fails at runtime.
+    /// A circle of radius Yaricap whose centre is at X, Y.
     /// </summary>
     public class Daire : Sekil
     {
+        public double Yaricap { get; set; }
+
         public override double Alan()
         {
-            throw new NotImplementedException();
+            return Math.PI * Yaricap * Yaricap;
         }
 
         public override double Cevre()
         {
-            throw new NotImplementedException();
+            return 2 * Math.PI * Yaricap;
         }
 
-        public override double X { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
-        public override double Y { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
+        public override double X { get; set; }
+        public override double Y { get; set; }
     }
 }
