@@ -46,4 +46,14 @@ public class Testler
         Assert.Equal((1.0, -3.0), (sekil.X, sekil.Y));
         Assert.Equal(Math.PI, new Daire { Yaricap = 1 }.Alan(), 10);
     }
+
+    [Fact]
+    public void AltKategori4UrunleriniYazar()
+    {
+        Assert.Equal(
+            "{ productId = 808, productName = LL Mountain Handlebars, price = 44.54 }\n" +
+            "{ productId = 809, productName = ML Mountain Handlebars, price = 61.92 }\n" +
+            "{ productId = 40000, productName = HL Touring Handlebars, price = 91.57 }\n",
+            Calistir(Assembly.Load("Net20DataTable")));
+    }
 }

@@ -25,9 +25,7 @@ namespace Net20DataTable
                         where row["ProductSubCategoryId"].ToString() == "4"
                         select new
                                    {
-                                       // Convert.ToInt16 throws OverflowException for any
-                                       // ProductId above 32767.
-                                       productId = Convert.ToInt16(row["ProductId"]),
+                                       productId = Convert.ToInt32(row["ProductId"]),
                                        productName = row["Name"].ToString(),
                                        price = Convert.ToDouble(row["ListPrice"])
                                    };
