@@ -31,7 +31,7 @@ namespace LINQveReflectionArastirma
             {
                 // LoadFrom resolves the path and loads the assembly into the current domain; the
                 // loaded assembly is discarded.
-                System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom(assemblyAdresi);
+                System.Reflection.Assembly.LoadFrom(assemblyAdresi);
                 return true;
             }
             catch (Exception)
